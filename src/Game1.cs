@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Storage;
 
 namespace Packito
 {
@@ -296,6 +295,14 @@ namespace Packito
 
         //Game state and timing
         public static int gamestate = 0;
+        // Names for the gamestate values that heros reads and sets.
+        public static class Gamestate
+        {
+            public const int jeu = 10;
+            public const int stage = 80;
+            public const int generique = 50;
+            public const int demo = 92;
+        }
         public static int etat_loading = 1;
         
         //SPRITEBATCH UNDERSAMPLING
@@ -336,7 +343,7 @@ namespace Packito
             PreparingDeviceSettingsEventArgs e)
         {
             e.GraphicsDeviceInformation.PresentationParameters.
-                EnableAutoDepthStencil = !enableDrawScaling;
+                DepthStencilFormat = !enableDrawScaling ? DepthFormat.Depth24 : DepthFormat.None;
         }
 
 
@@ -409,6 +416,10 @@ namespace Packito
             {
                 this.Exit();
             }
+
+            // The audio engine asks for one Update a frame; MonoGame only frees the sounds of
+            // finished cues there.
+            audio.Update();
 
             if (pausetir > 0)
             {

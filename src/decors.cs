@@ -477,58 +477,58 @@ namespace Packito
 			{
 				// Draw order sets the layering: far backdrop first, then the mid layers and the
 				// big object, and stars on top.
-				this.decor.Begin();
+				this.decor.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 				// decorfade is cast to byte, so only values from 0 to 255 keep their meaning as
 				// alpha.
-				this.decor.Draw(Game1.txt_decor1, new Rectangle(Game1.scroll, 0, 1280, 720), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
-				this.decor.Draw(Game1.txt_decor2, new Rectangle(Game1.scroll + 1280, 0, 1280, 720), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
-				this.decor.Draw(Game1.txt_decor1, new Rectangle(Game1.scroll + 2560, 0, 1280, 720), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+				this.decor.Draw(Game1.txt_decor1, new Rectangle(Game1.scroll, 0, 1280, 720), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+				this.decor.Draw(Game1.txt_decor2, new Rectangle(Game1.scroll + 1280, 0, 1280, 720), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+				this.decor.Draw(Game1.txt_decor1, new Rectangle(Game1.scroll + 2560, 0, 1280, 720), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
 				// txt_decor4 is drawn as the upper band only on levels 1 and 9; other levels draw
 				// it lower, at height astero.
 				if (Game1.level == 1 || Game1.level == 9)
 				{
-					this.decor.Draw(Game1.txt_decor4, new Rectangle(Game1.fond2, 110, 1280, 500), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
-					this.decor.Draw(Game1.txt_decor4, new Rectangle(Game1.fond2 + 1280, 110, 1280, 500), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+					this.decor.Draw(Game1.txt_decor4, new Rectangle(Game1.fond2, 110, 1280, 500), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+					this.decor.Draw(Game1.txt_decor4, new Rectangle(Game1.fond2 + 1280, 110, 1280, 500), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
 					if (Game1.animfd == 0)
 					{
-						this.decor.Draw(Game1.txt_anim1, new Rectangle(Game1.fond2 + 210, 250, 149, 99), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
-						this.decor.Draw(Game1.txt_anim1, new Rectangle(Game1.fond2 + 210 + 1280, 250, 149, 99), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+						this.decor.Draw(Game1.txt_anim1, new Rectangle(Game1.fond2 + 210, 250, 149, 99), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+						this.decor.Draw(Game1.txt_anim1, new Rectangle(Game1.fond2 + 210 + 1280, 250, 149, 99), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
 					}
 					else
 					{
-						this.decor.Draw(Game1.txt_anim2, new Rectangle(Game1.fond2 + 210, 250, 149, 99), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
-						this.decor.Draw(Game1.txt_anim2, new Rectangle(Game1.fond2 + 210 + 1280, 250, 149, 99), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+						this.decor.Draw(Game1.txt_anim2, new Rectangle(Game1.fond2 + 210, 250, 149, 99), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+						this.decor.Draw(Game1.txt_anim2, new Rectangle(Game1.fond2 + 210 + 1280, 250, 149, 99), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
 					}
 				}
 				if (Game1.level != 9 && Game1.level != 23)
 				{
 					if (Game1.level == 5 || Game1.level == 11)
 					{
-						this.decor.Draw(Game1.txt_decor3, new Rectangle(Game1.scroll2, 0, 1280, 720), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
-						this.decor.Draw(Game1.txt_decor3, new Rectangle(Game1.scroll2 + 1280, 0, 1280, 720), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+						this.decor.Draw(Game1.txt_decor3, new Rectangle(Game1.scroll2, 0, 1280, 720), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+						this.decor.Draw(Game1.txt_decor3, new Rectangle(Game1.scroll2 + 1280, 0, 1280, 720), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
 					}
 					else if (Game1.level != 17 && Game1.level != 19)
 					{
-						this.decor.Draw(Game1.txt_decor3, new Rectangle(Game1.scroll2, 235, 1280, 250), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
-						this.decor.Draw(Game1.txt_decor3, new Rectangle(Game1.scroll2 + 1280, 235, 1280, 250), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+						this.decor.Draw(Game1.txt_decor3, new Rectangle(Game1.scroll2, 235, 1280, 250), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+						this.decor.Draw(Game1.txt_decor3, new Rectangle(Game1.scroll2 + 1280, 235, 1280, 250), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
 					}
 				}
 				if (Game1.level > 1 && Game1.level != 9 && Game1.level != 17 && Game1.level != 19 && Game1.level != 23)
 				{
-					this.decor.Draw(Game1.txt_decor4, new Rectangle(Game1.fond2, Game1.astero, 1280, 250), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
-					this.decor.Draw(Game1.txt_decor4, new Rectangle(Game1.fond2 + 1280, Game1.astero, 1280, 250), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+					this.decor.Draw(Game1.txt_decor4, new Rectangle(Game1.fond2, Game1.astero, 1280, 250), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+					this.decor.Draw(Game1.txt_decor4, new Rectangle(Game1.fond2 + 1280, Game1.astero, 1280, 250), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
 				}
 				if (Game1.big1t == 1)
 				{
-					this.decor.Draw(Game1.txt_big1, new Rectangle(Game1.big1x, -80, 950, 950), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)255));
+					this.decor.Draw(Game1.txt_big1, new Rectangle(Game1.big1x, -80, 950, 950), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)255));
 				}
 				if (Game1.big1t == 2)
 				{
-					this.decor.Draw(Game1.txt_big2, new Rectangle(Game1.big1x, -80, 950, 950), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)255));
+					this.decor.Draw(Game1.txt_big2, new Rectangle(Game1.big1x, -80, 950, 950), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)255));
 				}
 				if (Game1.big1t == 3)
 				{
-					this.decor.Draw(Game1.txt_big3, new Rectangle(Game1.big1x, -80, 950, 950), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)255));
+					this.decor.Draw(Game1.txt_big3, new Rectangle(Game1.big1x, -80, 950, 950), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)255));
 				}
 				int num = 1;
 				do
@@ -537,18 +537,18 @@ namespace Packito
 					{
 						// The origin (34, 34) rotates the sprite about that point; every sprite
 						// star shares the angle anglee16, which grows by 0.1 per frame.
-						this.decor.Draw(Game1.txtstarsprite2, new Vector2((float)Game1.stars[num, 1], (float)Game1.stars[num, 2]), null, new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)45), Game1.anglee16, new Vector2(34f, 34f), Game1.starssz2[num], SpriteEffects.None, 0.5f);
+						this.decor.Draw(Game1.txtstarsprite2, new Vector2((float)Game1.stars[num, 1], (float)Game1.stars[num, 2]), null, new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)45), Game1.anglee16, new Vector2(34f, 34f), Game1.starssz2[num], SpriteEffects.None, 0.5f);
 					}
 					else
 					{
-						this.decor.Draw(Game1.txtstarsprite, new Rectangle(Game1.stars[num, 1], Game1.stars[num, 2], 1, 1), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)255));
+						this.decor.Draw(Game1.txtstarsprite, new Rectangle(Game1.stars[num, 1], Game1.stars[num, 2], 1, 1), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)255));
 					}
 					num++;
 				}
 				while (num < 150);
 				if (Game1.combo10 == 1)
 				{
-					this.decor.Draw(Game1.txt_combo10, new Rectangle(Game1.combo10fade, 100, 550, 774), new Microsoft.Xna.Framework.Graphics.Color((byte)255, (byte)255, (byte)255, (byte)Game1.combo10fin));
+					this.decor.Draw(Game1.txt_combo10, new Rectangle(Game1.combo10fade, 100, 550, 774), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.combo10fin));
 				}
 				this.decor.End();
 			}

@@ -1375,7 +1375,7 @@ namespace Packito
                 Int32 a, c, d, e, f, g;
             // Draw order sets layering: bonus, litter, red stars, dust, flowers, balloons, then
             // gates on top.
-            jeu.Begin();
+            jeu.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
 
                 // DRAW BONUS

@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Storage;
 
 namespace Packito
 {
@@ -573,32 +572,32 @@ namespace Packito
         // Called when the game determines it is time to draw a frame.
         public override void Draw(GameTime gameTime)
         {
-            eco.Begin();
+            eco.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
             if (Game1.gamestate == 77)
             {
                 // Everything drawn with ecoblur alpha dims together when the game is paused from a
                 // pad.
-                eco.Draw(Game1.txt_decor1, new Rectangle(Game1.scroll, 0, 1280, 720), new Color(255, 255, 255, (byte)Game1.ecoblur));
-                eco.Draw(Game1.txt_decor2, new Rectangle(Game1.scroll + 1280, 0, 1280, 720), new Color(255, 255, 255, (byte)Game1.ecoblur));
-                eco.Draw(Game1.txt_decor1, new Rectangle(Game1.scroll + (1280 * 2), 0, 1280, 720), new Color(255, 255, 255, (byte)Game1.ecoblur));
+                eco.Draw(Game1.txt_decor1, new Rectangle(Game1.scroll, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur));
+                eco.Draw(Game1.txt_decor2, new Rectangle(Game1.scroll + 1280, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur));
+                eco.Draw(Game1.txt_decor1, new Rectangle(Game1.scroll + (1280 * 2), 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur));
 
 
                 if (Game1.gameover_ecosort == 0)
                 {
 
                     if (Game1.oplan == 1)
-                    { if (Game1.rplan == 1) { eco.Draw(Game1.txt_ecobig1, new Rectangle(Game1.xplan, -115, 950, 950), new Color(255, 255, 255, (byte)Game1.ecoblur)); } }
+                    { if (Game1.rplan == 1) { eco.Draw(Game1.txt_ecobig1, new Rectangle(Game1.xplan, -115, 950, 950), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur)); } }
 
                     if (Game1.oplan == 1)
-                    { if (Game1.rplan == 2) { eco.Draw(Game1.txt_ecobig2, new Rectangle(Game1.xplan, -115, 950, 950), new Color(255, 255, 255, (byte)Game1.ecoblur)); } }
+                    { if (Game1.rplan == 2) { eco.Draw(Game1.txt_ecobig2, new Rectangle(Game1.xplan, -115, 950, 950), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur)); } }
 
                     if (Game1.oplan == 1)
-                    { if (Game1.rplan == 3) { eco.Draw(Game1.txt_ecobig3, new Rectangle(Game1.xplan, -115, 950, 950), new Color(255, 255, 255, (byte)Game1.ecoblur)); } }
+                    { if (Game1.rplan == 3) { eco.Draw(Game1.txt_ecobig3, new Rectangle(Game1.xplan, -115, 950, 950), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur)); } }
 
 
 
-                    eco.Draw(Game1.txt_hud_ecosort, new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, (byte)Game1.ecoblur));
+                    eco.Draw(Game1.txt_hud_ecosort, new Rectangle(0, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur));
 
                     // Index 0 of the star arrays is never drawn; stars with starst 1 are drawn as
                     // rotating sprites, the rest as 1-pixel dots.
@@ -608,20 +607,20 @@ namespace Packito
                         {
                             eco.Draw(Game1.txtstarsprite2, new Vector2(Game1.stars[i, 1], Game1.stars[i, 2]), null, new Color(255, 255, 255, 45), Game1.anglee16, new Vector2(34, 34), Game1.starssz2[i], SpriteEffects.None, 0.5f);
                         }
-                        else { eco.Draw(Game1.txtstarsprite, new Rectangle(Game1.stars[i, 1], Game1.stars[i, 2], 1, 1), new Color(255, 255, 255, (byte)Game1.ecoblur)); }
+                        else { eco.Draw(Game1.txtstarsprite, new Rectangle(Game1.stars[i, 1], Game1.stars[i, 2], 1, 1), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur)); }
                     }
-                    eco.DrawString(heros.font5, Game1.eco_scorep, new Vector2(435, 515), new Color(255, 255, 255, (byte)Game1.ecoblur));
+                    eco.DrawString(heros.font5, Game1.eco_scorep, new Vector2(435, 515), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur));
 
                     for (int ii = 0; ii < 3; ii++)
                     {
                         if (Game1.ecobjet[ii].N == 1)
                         {
                             // icones is indexed by T (2..13), so it needs at least 14 entries.
-                            eco.Draw(Game1.icones[Game1.ecobjet[ii].T], new Rectangle(Game1.ecobjet[ii].X, Game1.ecobjet[ii].Y, 80, 80), new Color(255, 255, 255, (byte)Game1.ecoblur));
+                            eco.Draw(Game1.icones[Game1.ecobjet[ii].T], new Rectangle(Game1.ecobjet[ii].X, Game1.ecobjet[ii].Y, 80, 80), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur));
 
-                            if (Game1.ecobjet[ii].type == 1) { eco.Draw(Game1.txt_A, new Rectangle(Game1.ecobjet[ii].X + 25, Game1.ecobjet[ii].Y + 70, 30, 30), new Color(255, 255, 255, (byte)Game1.ecoblur)); }
-                            if (Game1.ecobjet[ii].type == 2) { eco.Draw(Game1.txt_X, new Rectangle(Game1.ecobjet[ii].X + 25, Game1.ecobjet[ii].Y + 70, 30, 30), new Color(255, 255, 255, (byte)Game1.ecoblur)); }
-                            if (Game1.ecobjet[ii].type == 3) { eco.Draw(Game1.txt_B, new Rectangle(Game1.ecobjet[ii].X + 25, Game1.ecobjet[ii].Y + 70, 30, 30), new Color(255, 255, 255, (byte)Game1.ecoblur)); }
+                            if (Game1.ecobjet[ii].type == 1) { eco.Draw(Game1.txt_A, new Rectangle(Game1.ecobjet[ii].X + 25, Game1.ecobjet[ii].Y + 70, 30, 30), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur)); }
+                            if (Game1.ecobjet[ii].type == 2) { eco.Draw(Game1.txt_X, new Rectangle(Game1.ecobjet[ii].X + 25, Game1.ecobjet[ii].Y + 70, 30, 30), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur)); }
+                            if (Game1.ecobjet[ii].type == 3) { eco.Draw(Game1.txt_B, new Rectangle(Game1.ecobjet[ii].X + 25, Game1.ecobjet[ii].Y + 70, 30, 30), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur)); }
                         }
                     }
 
@@ -629,12 +628,12 @@ namespace Packito
 
                     // The selector x positions sit left of the lane x values 300, 511 and 744 so
                     // the highlight frames each falling object.
-                    if (Game1.ecoselec == 1) { eco.Draw(Game1.txt_select, new Rectangle(273, 101, 131, 388), new Color(255, 255, 255, (byte)Game1.ecoblur)); }
-                    if (Game1.ecoselec == 2) { eco.Draw(Game1.txt_select, new Rectangle(484, 101, 131, 388), new Color(255, 255, 255, (byte)Game1.ecoblur)); }
-                    if (Game1.ecoselec == 3) { eco.Draw(Game1.txt_select, new Rectangle(716, 101, 131, 388), new Color(255, 255, 255, (byte)Game1.ecoblur)); }
+                    if (Game1.ecoselec == 1) { eco.Draw(Game1.txt_select, new Rectangle(273, 101, 131, 388), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur)); }
+                    if (Game1.ecoselec == 2) { eco.Draw(Game1.txt_select, new Rectangle(484, 101, 131, 388), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur)); }
+                    if (Game1.ecoselec == 3) { eco.Draw(Game1.txt_select, new Rectangle(716, 101, 131, 388), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur)); }
 
                     if (Game1.eco_start == 0)
-                    { eco.Draw(Game1.txt_getready_ecosort, new Rectangle(Game1.ecox, Game1.ecoy, Game1.ecozx, Game1.ecozy), new Color(255, 255, 255, (byte)Game1.ecov)); }
+                    { eco.Draw(Game1.txt_getready_ecosort, new Rectangle(Game1.ecox, Game1.ecoy, Game1.ecozx, Game1.ecozy), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecov)); }
 
 
 
@@ -642,13 +641,13 @@ namespace Packito
                     // drawn because the game-over screen replaces this view.
                     for (int iiii = 0; iiii < Game1.badjauge; iiii++)
                     {
-                        eco.Draw(Game1.ecobad, new Rectangle(1007, 283 - (iiii * 22), 20, 20), new Color(255, 255, 255, (byte)Game1.ecoblur));
+                        eco.Draw(Game1.ecobad, new Rectangle(1007, 283 - (iiii * 22), 20, 20), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur));
                     }
 
 
                     for (int iiii = 0; iiii < Game1.goodjauge; iiii++)
                     {
-                        eco.Draw(Game1.ecogood, new Rectangle(952 + (iiii * 12), 563, 10, 10), new Color(255, 255, 255, (byte)Game1.ecoblur));
+                        eco.Draw(Game1.ecogood, new Rectangle(952 + (iiii * 12), 563, 10, 10), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur));
                     }
 
 
@@ -657,7 +656,7 @@ namespace Packito
 
                     if (Game1.pause_ecosort == 1)
                     {
-                        eco.Draw(Game1.txt_pause_ecosort, new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, (byte)255));
+                        eco.Draw(Game1.txt_pause_ecosort, new Rectangle(0, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)255));
 
                         eco.DrawString(heros.font1, menus.ecotexte1, new Vector2(centre2, 325), Color.White);
                         eco.DrawString(heros.font2, menus.ecop1, new Vector2(126, 73), Color.Red);

@@ -801,11 +801,11 @@ namespace Packito
             // panel below takes their place.
             if (Game1.gamestate == Game1.Gamestate.jeu && Game1.gameover == 0)
             {
-                hero.Begin();
+                hero.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
                 for (int i = 1; i < 50; i++)
                 {
-                    hero.Draw(txtherofume, new Rectangle((int)part[i].X, (int)part[i].Y + Game1.tempor, 64, 64), new Color(255, 255, 255, (byte)(part[i].color)));
+                    hero.Draw(txtherofume, new Rectangle((int)part[i].X, (int)part[i].Y + Game1.tempor, 64, 64), new Color((byte)255, (byte)255, (byte)255, (byte)(part[i].color)));
                 }
 
                 if (Game1.invincible == 0)
@@ -847,7 +847,7 @@ namespace Packito
                 hero.Draw(Game1.txt_hud2, new Rectangle(825 + Game1.barre_good, 143, 5, 40), new Color(255, 255, 255, 255));
                 if (Game1.hudvert > 10)
                 {
-                    hero.Draw(Game1.txt_hud3, new Rectangle(825, 105, 275, 96), new Color(255, 255, 255, (byte)Game1.hudvert));
+                    hero.Draw(Game1.txt_hud3, new Rectangle(825, 105, 275, 96), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.hudvert));
                 }
 
 
@@ -884,7 +884,7 @@ namespace Packito
 
                 hero.Draw(Game1.txt_container, new Rectangle(415, 85, 61, 94), new Color(255, 255, 255, 255));
 
-                if (Game1.videcont > 0) { hero.Draw(Game1.txt_container_vide, new Rectangle(390, 52, 110, 160), new Color(255, 255, 255, (byte)Game1.videcont)); }
+                if (Game1.videcont > 0) { hero.Draw(Game1.txt_container_vide, new Rectangle(390, 52, 110, 160), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.videcont)); }
 
 
                 // The fill is drawn one pixel row per container unit, growing upward from y 170. A
@@ -895,7 +895,7 @@ namespace Packito
                 }
                 if (Game1.container >= 50)
                 {
-                    hero.Draw(Game1.txt_full, new Rectangle(397, 70, 97, 224), new Color(255, 255, 255, (byte)Game1.full));
+                    hero.Draw(Game1.txt_full, new Rectangle(397, 70, 97, 224), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.full));
                     // The burst countdown is padded to two digits, e.g. 7 shows as "07".
                     if (Game1.videpoub >= 10) { hero.DrawString(font4, Convert.ToString(Game1.videpoub), new Vector2(431, 220), Color.White); }
                     else { hero.DrawString(font4, "0" + Convert.ToString(Game1.videpoub), new Vector2(431, 220), Color.White); }
@@ -942,7 +942,7 @@ namespace Packito
 
             if (Game1.gameover == 1)
             {
-                hero.Begin();
+                hero.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                 hero.Draw(Game1.txt_gameover, new Rectangle(0, 200, 1280, 500), new Color(255, 255, 255, 255));
                 hero.DrawString(font5, "Score: " + Game1.scorep, new Vector2(415, 340), Color.White);
 
@@ -951,7 +951,7 @@ namespace Packito
             }
 
             if (Game1.gamestate == Game1.Gamestate.stage) {
-                hero.Begin();
+                hero.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
                 // Level 29 shows the pause panel without the scrolling decor behind it.
                 if (Game1.level != 29)
@@ -985,8 +985,8 @@ namespace Packito
                 hero.End();
             }
             if (Game1.gamestate == Game1.Gamestate.demo) {
-                hero.Begin();
-                hero.Draw(Game1.packidemo, new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, (byte)(115)));
+                hero.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
+                hero.Draw(Game1.packidemo, new Rectangle(0, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)(115)));
                 hero.DrawString(font2, menus.demover ?? "", new Vector2(259, 135), Color.White);
                 hero.DrawString(font2, menus.demover1 ?? "", new Vector2(259, 170), Color.White);
                 hero.DrawString(font2, menus.demover2 ?? "", new Vector2(259, 205), Color.White);

@@ -5,8 +5,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Net;
-using Microsoft.Xna.Framework.Storage;
 using Microsoft.Xna.Framework.Design;
 using Microsoft.Xna.Framework.Media;
 
@@ -607,7 +605,7 @@ namespace Packito
 
         public override void Draw(GameTime gameTime)
         {
-            menu.Begin();
+            menu.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
             if (Game1.gamestate == 1) //menu
             {
@@ -627,7 +625,7 @@ namespace Packito
                 menu.Draw(Game1.txt_plan1, new Rectangle(-25, -30 - Game1.title, 1280, 720), new Color(255, 255, 255, 255));
                 // The bottom logo alpha comes from visulogob, which the update above fades between
                 // 30 and 254.
-                menu.Draw(Game1.txt_plan2, new Rectangle(0, 490, 1280, 200), new Color(255, 255, 255, (byte)Game1.visulogob));
+                menu.Draw(Game1.txt_plan2, new Rectangle(0, 490, 1280, 200), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.visulogob));
 
 
 
@@ -729,7 +727,7 @@ namespace Packito
             {
                 // The logo alpha is transp_logo, which the update keeps between 0 and 255 before
                 // the cast to byte.
-                menu.Draw(Game1.transpa_logo, new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, (byte)Game1.transp_logo));
+                menu.Draw(Game1.transpa_logo, new Rectangle(0, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.transp_logo));
             }
 
 
