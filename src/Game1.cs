@@ -417,10 +417,6 @@ namespace Packito
                 this.Exit();
             }
 
-            // The audio engine asks for one Update a frame; MonoGame only frees the sounds of
-            // finished cues there.
-            audio.Update();
-
             if (pausetir > 0)
             {
                 pausetir--;
