@@ -22,7 +22,6 @@ namespace Tests
         {
             [FieldOffset(0)] public uint Type;
             [FieldOffset(12)] public byte State;
-            [FieldOffset(16)] public int Scancode;
             [FieldOffset(20)] public int Sym;
         }
 
@@ -52,6 +51,9 @@ namespace Tests
             pumpEvents = platform.GetType().GetMethod("SdlRunLoop", BindingFlags.NonPublic | BindingFlags.Instance);
         }
 
+        /// <summary>
+        /// Runs frames as the game's own loop does: SDL's events first, then one update and draw.
+        /// </summary>
         public void Frames(int count)
         {
             for (int i = 0; i < count; i++)
