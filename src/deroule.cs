@@ -1039,6 +1039,23 @@ namespace Packito
                 }
                 if (Game1.combotime > 0) Game1.combotime--;
 
+                // gestion banniere combo x10: it slides in to the middle of the screen, holds
+                // there, fades out, and is set back once the combo is paid out.
+                if (Game1.combo >= 10) Game1.combo10 = 1;
+                if (Game1.combo10 == 1)
+                {
+                    if (Game1.combo10fade < (1280 - 550) / 2) Game1.combo10fade += 25;
+                    else if (Game1.combo10pause < 60) Game1.combo10pause++;
+                    else if (Game1.combo10fin > 0) Game1.combo10fin -= 5;
+                    else if (Game1.combo < 10)
+                    {
+                        Game1.combo10fade = -560;
+                        Game1.combo10pause = 0;
+                        Game1.combo10fin = 255;
+                        Game1.combo10 = 0;
+                    }
+                }
+
 
                 //gestion Fleur
                 for (k = 0; k < 50; k++)

@@ -61,6 +61,31 @@ namespace Tests
         }
 
         [Fact]
+        public void ATenthMatchingHitInARowRunsTheX10BannerAndSetsItBack()
+        {
+            using (GameDriver game = new GameDriver())
+            {
+                game.Play();
+                Game1.getready = 3;
+                game.Frames(1);
+
+                // Nine hits in a row, not yet paid out.
+                Game1.combo = 9;
+                Game1.combopause = 75;
+                PlaceGarbage(1);
+                game.Press(Keys.A);
+                Assert.Equal(1, Game1.combo10);
+
+                Assert.True(game.FramesUntil(() => Game1.combo10fin == 0, 200));
+                Assert.Equal((1280 - 550) / 2, Game1.combo10fade);
+                game.Frames(1);
+                Assert.Equal(0, Game1.combo10);
+                Assert.Equal(-560, Game1.combo10fade);
+                Assert.Equal(255, Game1.combo10fin);
+            }
+        }
+
+        [Fact]
         public void AFullContainerIsEmptiedWithYOrBurstsAndCostsStatus()
         {
             using (GameDriver game = new GameDriver())
