@@ -221,7 +221,7 @@ namespace Packito
             minRotationSpeed = -MathHelper.PiOver4;
             maxRotationSpeed = MathHelper.PiOver4;
 
-            spriteBlendMode = BlendState.Additive;
+            spriteBlendMode = BlendState.NonPremultiplied;
 
             // A draw order of 100 puts the smoke above components with lower draw order.
             DrawOrder = 100;

@@ -158,11 +158,11 @@ namespace Packito
 						}
 					}
 					// Once a star leaves the screen on the left, bottom or top, it is moved back
-					// just past the right edge at x 1285. Its y is kept, so a star that drifted
-					// off vertically returns at the same off-screen height.
+					// just past the right edge at x 1285, at a new height on the screen.
 					if (Game1.stars[num, 1] < -10 || Game1.stars[num, 2] > 780 || Game1.stars[num, 2] < -50)
 					{
 						Game1.stars[num, 1] = 1285;
+						Game1.stars[num, 2] = Game1.MyRandom.NextValue(720);
 						// starmax roughly counts the stars that may use the sprite. Decrementing
 						// and then re-incrementing under 10 caps how many respawned stars get
 						// redrawn as sprites.

@@ -661,7 +661,7 @@ namespace Packito
                         }
 
                         // Detecte Magic
-                        if (Game1.magic > 0 && Game1.gameover == 0)
+                        if (Game1.magic > 0 && Game1.gameover == 0 && Game1.enemi[l].N == 1)
                         {
                             Rectangle magicRectangle = new Rectangle(Game1.magicx, Game1.magicy, 80, 80);
 
@@ -709,7 +709,7 @@ namespace Packito
                         //Détecte TIRS
                         for (m = 0; m < 25; m++)
                         {
-                            if (Game1.tirs[m].N == 1)
+                            if (Game1.tirs[m].N == 1 && Game1.enemi[l].N == 1)
                             {
                                 Rectangle tirRectangle = new Rectangle(Game1.tirs[m].X, Game1.tirs[m].Y, 60, 45);
 
@@ -1151,7 +1151,7 @@ namespace Packito
                         //tir+ballon
                         for (m = 0; m < 25; m++)
                         {
-                            if (Game1.tirs[m].N == 1)
+                            if (Game1.tirs[m].N == 1 && Game1.ballon[k].N == 1)
                             {
                                 Rectangle tirRectangle = new Rectangle(Game1.tirs[m].X, Game1.tirs[m].Y, 60, 45);
 
@@ -1179,7 +1179,7 @@ namespace Packito
                                     if ((Game1.ballon[k].T == 2 && Game1.tirs[m].T == 1) || (Game1.ballon[k].T == 1 && Game1.tirs[m].T == 2))
                                     {
                                         if (Game1.barre_good < 235) { if (Game1.container < 50) { Game1.barre_good++; } }
-                                        Game1.enemi[k].N = 0;
+                                        Game1.ballon[k].N = 0;
                                         Game1.sound.PlayCue("ww");
                                         if (Game1.container < 50) Game1.score += 15;
                                         if (Game1.container < 50) Game1.combo++;

@@ -140,8 +140,7 @@ namespace Packito
                 }
 
 
-                // Escape toggles the pause like Start but leaves ecoblur unchanged, so a keyboard
-                // pause draws the scene at whatever alpha it had.
+                // Escape toggles the pause like Start, and dims the scene the same way.
                 KeyboardState pause = Keyboard.GetState();
                 if (pause.IsKeyDown(Keys.Escape) && Game1.pauseclavier == 0 && Game1.gameover_ecosort == 0)
                 {
@@ -149,11 +148,13 @@ namespace Packito
 
                     if (Game1.pause_ecosort == 0)
                     {
+                        Game1.ecoblur = 10;
                         Game1.pause_ecosort = 1;
 
                     }
                     else
                     {
+                        Game1.ecoblur = 255;
                         Game1.pause_ecosort = 0;
                     }
                 }
@@ -576,8 +577,7 @@ namespace Packito
 
             if (Game1.gamestate == 77)
             {
-                // Everything drawn with ecoblur alpha dims together when the game is paused from a
-                // pad.
+                // Everything drawn with ecoblur alpha dims together when the game is paused.
                 eco.Draw(Game1.txt_decor1, new Rectangle(Game1.scroll, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur));
                 eco.Draw(Game1.txt_decor2, new Rectangle(Game1.scroll + 1280, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur));
                 eco.Draw(Game1.txt_decor1, new Rectangle(Game1.scroll + (1280 * 2), 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.ecoblur));

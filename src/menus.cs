@@ -162,10 +162,12 @@ namespace Packito
                     }
 
                     // A star that leaves on the left (past x = -10), the bottom or the top goes
-                    // back just past the right edge at 1285, off the 1280-wide screen.
+                    // back just past the right edge at 1285, off the 1280-wide screen, at a new
+                    // height on the screen.
                     if ((Game1.stars[ici, 1] < -10) || (Game1.stars[ici, 2] > 780) || (Game1.stars[ici, 2] < -50))
                     {
                         Game1.stars[ici, 1] = (1280 + 5);
+                        Game1.stars[ici, 2] = Game1.MyRandom.NextValue(720);
                         // starmax counts live stars. A star is given a new random type, heading
                         // and size only while fewer than 20 are live. Otherwise it keeps its old
                         // values, and the count is only restored when it is given new ones.

@@ -173,6 +173,13 @@ namespace Tests
 
                 game.Press(Keys.Enter);
                 Assert.Equal(1, Game1.pause_ecosort);
+                Assert.Equal(10, Game1.ecoblur);
+                game.Press(Keys.Escape);
+                Assert.Equal(0, Game1.pause_ecosort);
+                Assert.Equal(255, Game1.ecoblur);
+
+                game.Press(Keys.Escape);
+                Assert.Equal(1, Game1.pause_ecosort);
                 game.Press(Keys.B);
                 Assert.Equal(1, Game1.gamestate);
                 Assert.Equal("menu", Game1.musique.Name);

@@ -1,5 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Packito;
 using Xunit;
@@ -251,6 +252,17 @@ namespace Tests
                 Assert.Equal(9, Game1.badjauge);
                 Assert.Equal(0, Game1.voie1);
                 Assert.Equal(1, Game1.gameover_ecosort);
+
+                // The black smoke of the miss darkens what it is drawn over.
+                Game1.blacksmoke.Update(new GameTime(System.TimeSpan.Zero, System.TimeSpan.FromSeconds(0.2)));
+                RenderTarget2D target = new RenderTarget2D(game.Game.GraphicsDevice, 1280, 720);
+                game.Game.GraphicsDevice.SetRenderTarget(target);
+                game.Game.GraphicsDevice.Clear(Color.White);
+                Game1.blacksmoke.Draw(new GameTime());
+                game.Game.GraphicsDevice.SetRenderTarget(null);
+                Color[] pixels = new Color[1280 * 720];
+                target.GetData(pixels);
+                Assert.Contains(pixels, pixel => pixel.R < 200);
             }
         }
     }
