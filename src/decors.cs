@@ -53,45 +53,45 @@ namespace Packito
 			this.decor = new SpriteBatch(this.m_graphics.GraphicsDevice);
 			// Stars use indices 1 through 149; index 0 is never touched, so the star arrays need
 			// at least 150 slots.
-			int num = 1;
+			int i = 1;
 			do
 			{
-				Game1.stars[num, 1] = Game1.MyRandom.NextValue(1280);
-				Game1.stars[num, 2] = Game1.MyRandom.NextValue(720);
+				Game1.stars[i, 1] = Game1.MyRandom.NextValue(1280);
+				Game1.stars[i, 2] = Game1.MyRandom.NextValue(720);
 				// Size codes 1..4 map to scales 0.2, 0.5, 1 and 1.2 here, but Update maps code 4
 				// to 2 when a star respawns.
-				Game1.starssz[num] = decors.MyRandomGenerator.NextValue(4);
-				if (Game1.starssz[num] == 1)
+				Game1.starssz[i] = decors.MyRandomGenerator.NextValue(4);
+				if (Game1.starssz[i] == 1)
 				{
-					Game1.starssz2[num] = 0.2f;
+					Game1.starssz2[i] = 0.2f;
 				}
-				if (Game1.starssz[num] == 2)
+				if (Game1.starssz[i] == 2)
 				{
-					Game1.starssz2[num] = 0.5f;
+					Game1.starssz2[i] = 0.5f;
 				}
-				if (Game1.starssz[num] == 3)
+				if (Game1.starssz[i] == 3)
 				{
-					Game1.starssz2[num] = 1f;
+					Game1.starssz2[i] = 1f;
 				}
-				if (Game1.starssz[num] == 4)
+				if (Game1.starssz[i] == 4)
 				{
-					Game1.starssz2[num] = 1.2f;
+					Game1.starssz2[i] = 1.2f;
 				}
 				// Horizontal speed is 2..16 pixels per frame, because NextValue already adds one
 				// before this +1.
-				Game1.starsv[num] = Game1.MyRandom.NextValue(15) + 1;
-				Game1.starss[num] = Game1.MyRandom.NextValue(3);
+				Game1.starsv[i] = Game1.MyRandom.NextValue(15) + 1;
+				Game1.starss[i] = Game1.MyRandom.NextValue(3);
 				// Only the first six stars are marked for the sprite pass, and only they get a
 				// starst value of 1 or 2, so at most a few start out drawn as the large rotating
 				// sprite. The rest keep whatever starst already holds.
 				if (Game1.starmax < 6)
 				{
-					Game1.starst[num] = Game1.MyRandom.NextValue(2);
+					Game1.starst[i] = Game1.MyRandom.NextValue(2);
 					Game1.starmax++;
 				}
-				num++;
+				i++;
 			}
-			while (num < 150);
+			while (i < 150);
 			base.Initialize();
 		}
 
@@ -140,29 +140,29 @@ namespace Packito
 			// only in state 10.
 			if (Game1.gamestate == 10 || Game1.gamestate == 80 || Game1.gamestate == 77)
 			{
-				int num = 1;
+				int i = 1;
 				do
 				{
-					Game1.stars[num, 1] -= Game1.starsv[num];
-					if (Game1.starst[num] == 1)
+					Game1.stars[i, 1] -= Game1.starsv[i];
+					if (Game1.starst[i] == 1)
 					{
-						if (Game1.starss[num] == 1)
+						if (Game1.starss[i] == 1)
 						{
 							// Stars with starst 1 also drift: direction 1 rises, 3 falls, and 2
 							// keeps its height.
-							Game1.stars[num, 2] -= 2;
+							Game1.stars[i, 2] -= 2;
 						}
-						if (Game1.starss[num] == 3)
+						if (Game1.starss[i] == 3)
 						{
-							Game1.stars[num, 2] += 2;
+							Game1.stars[i, 2] += 2;
 						}
 					}
 					// Once a star leaves the screen on the left, bottom or top, it is moved back
 					// just past the right edge at x 1285, at a new height on the screen.
-					if (Game1.stars[num, 1] < -10 || Game1.stars[num, 2] > 780 || Game1.stars[num, 2] < -50)
+					if (Game1.stars[i, 1] < -10 || Game1.stars[i, 2] > 780 || Game1.stars[i, 2] < -50)
 					{
-						Game1.stars[num, 1] = 1285;
-						Game1.stars[num, 2] = Game1.MyRandom.NextValue(720);
+						Game1.stars[i, 1] = 1285;
+						Game1.stars[i, 2] = Game1.MyRandom.NextValue(720);
 						// starmax roughly counts the stars that may use the sprite. Decrementing
 						// and then re-incrementing under 10 caps how many respawned stars get
 						// redrawn as sprites.
@@ -171,31 +171,31 @@ namespace Packito
 						{
 							// A roll of 1..20 gives about a one-in-twenty chance that a respawned
 							// star becomes a sprite.
-							Game1.starst[num] = Game1.MyRandom.NextValue(20);
+							Game1.starst[i] = Game1.MyRandom.NextValue(20);
 							Game1.starmax++;
-							Game1.starss[num] = Game1.MyRandom.NextValue(3);
-							Game1.starssz[num] = decors.MyRandomGenerator.NextValue(4);
-							if (Game1.starssz[num] == 1)
+							Game1.starss[i] = Game1.MyRandom.NextValue(3);
+							Game1.starssz[i] = decors.MyRandomGenerator.NextValue(4);
+							if (Game1.starssz[i] == 1)
 							{
-								Game1.starssz2[num] = 0.2f;
+								Game1.starssz2[i] = 0.2f;
 							}
-							if (Game1.starssz[num] == 2)
+							if (Game1.starssz[i] == 2)
 							{
-								Game1.starssz2[num] = 0.5f;
+								Game1.starssz2[i] = 0.5f;
 							}
-							if (Game1.starssz[num] == 3)
+							if (Game1.starssz[i] == 3)
 							{
-								Game1.starssz2[num] = 1f;
+								Game1.starssz2[i] = 1f;
 							}
-							if (Game1.starssz[num] == 4)
+							if (Game1.starssz[i] == 4)
 							{
-								Game1.starssz2[num] = 2f;
+								Game1.starssz2[i] = 2f;
 							}
 						}
 					}
-					num++;
+					i++;
 				}
-				while (num < 150);
+				while (i < 150);
 			}
 			if (Game1.gamestate == 10)
 			{
@@ -223,7 +223,7 @@ namespace Packito
 				{
 					Game1.scroll2 = 0;
 				}
-				int num3 = 0;
+				int j = 0;
 				do
 				{
 					Game1.scrollastero--;
@@ -231,9 +231,9 @@ namespace Packito
 					{
 						Game1.scrollastero = 0;
 					}
-					num3++;
+					j++;
 				}
-				while (num3 < 4);
+				while (j < 4);
 				if (Game1.planete == 0)
 				{
 					Game1.planete = 1;
@@ -448,22 +448,22 @@ namespace Packito
 			{
 				Game1.animfd--;
 			}
-			int num4 = 1;
+			int k = 1;
 			do
 			{
-				if (Game1.ministar[num4].N == 1)
+				if (Game1.ministar[k].N == 1)
 				{
 					// Each active mini star moves right by its T value and turns off past x 1150;
 					// indices 1..49 are used.
-					Game1.ministar[num4].X = Game1.ministar[num4].X + Game1.ministar[num4].T;
-					if (Game1.ministar[num4].X > 1150)
+					Game1.ministar[k].X = Game1.ministar[k].X + Game1.ministar[k].T;
+					if (Game1.ministar[k].X > 1150)
 					{
-						Game1.ministar[num4].N = 0;
+						Game1.ministar[k].N = 0;
 					}
 				}
-				num4++;
+				k++;
 			}
-			while (num4 < 50);
+			while (k < 50);
 			if (Game1.hudvert > 10)
 			{
 				Game1.hudvert -= 5;
@@ -530,22 +530,22 @@ namespace Packito
 				{
 					this.decor.Draw(Game1.txt_big3, new Rectangle(Game1.big1x, -80, 950, 950), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)255));
 				}
-				int num = 1;
+				int i = 1;
 				do
 				{
-					if (Game1.starst[num] == 1)
+					if (Game1.starst[i] == 1)
 					{
 						// The origin (34, 34) rotates the sprite about that point; every sprite
 						// star shares the angle anglee16, which grows by 0.1 per frame.
-						this.decor.Draw(Game1.txtstarsprite2, new Vector2((float)Game1.stars[num, 1], (float)Game1.stars[num, 2]), null, new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)45), Game1.anglee16, new Vector2(34f, 34f), Game1.starssz2[num], SpriteEffects.None, 0.5f);
+						this.decor.Draw(Game1.txtstarsprite2, new Vector2((float)Game1.stars[i, 1], (float)Game1.stars[i, 2]), null, new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)45), Game1.anglee16, new Vector2(34f, 34f), Game1.starssz2[i], SpriteEffects.None, 0.5f);
 					}
 					else
 					{
-						this.decor.Draw(Game1.txtstarsprite, new Rectangle(Game1.stars[num, 1], Game1.stars[num, 2], 1, 1), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)255));
+						this.decor.Draw(Game1.txtstarsprite, new Rectangle(Game1.stars[i, 1], Game1.stars[i, 2], 1, 1), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)255));
 					}
-					num++;
+					i++;
 				}
-				while (num < 150);
+				while (i < 150);
 				if (Game1.combo10 == 1)
 				{
 					this.decor.Draw(Game1.txt_combo10, new Rectangle(Game1.combo10fade, 100, 550, 774), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.combo10fin));
