@@ -30,14 +30,14 @@ namespace Packito
 
 			static MyRandomGenerator()
 			{
-				MyRandomGenerator.rnd = new Random();
+				rnd = new Random();
 			}
 
 			public static int NextValue(int max)
 			{
 				// Returns 1..max inclusive, not 0..max-1; for example NextValue(4) yields 1, 2, 3
 				// or 4. Every range check against these results depends on that offset.
-				return MyRandomGenerator.rnd.Next(0, max) + 1;
+				return rnd.Next(0, max) + 1;
 			}
 		}
 		public decors(Game1 game, ContentManager content, GraphicsDeviceManager graphics)
@@ -60,7 +60,7 @@ namespace Packito
 				Game1.stars[i, 2] = Game1.MyRandom.NextValue(720);
 				// Size codes 1..4 map to scales 0.2, 0.5, 1 and 1.2 here, but Update maps code 4
 				// to 2 when a star respawns.
-				Game1.starssz[i] = decors.MyRandomGenerator.NextValue(4);
+				Game1.starssz[i] = MyRandomGenerator.NextValue(4);
 				if (Game1.starssz[i] == 1)
 				{
 					Game1.starssz2[i] = 0.2f;
@@ -174,7 +174,7 @@ namespace Packito
 							Game1.starst[i] = Game1.MyRandom.NextValue(20);
 							Game1.starmax++;
 							Game1.starss[i] = Game1.MyRandom.NextValue(3);
-							Game1.starssz[i] = decors.MyRandomGenerator.NextValue(4);
+							Game1.starssz[i] = MyRandomGenerator.NextValue(4);
 							if (Game1.starssz[i] == 1)
 							{
 								Game1.starssz2[i] = 0.2f;
@@ -255,7 +255,7 @@ namespace Packito
 				{
 					// Vertical bob: it subtracts up to 10 pixels of sine from the base height,
 					// then doubles the result.
-					Game1.planetr = ((int)Game1.planetexy.Y - (int)(10.0 * Math.Sin((double)Game1.ballo * 3.14 * 70.0)) - 5) * 2;
+					Game1.planetr = ((int)Game1.planetexy.Y - (int)(10.0 * Math.Sin(Game1.ballo * 3.14 * 70.0)) - 5) * 2;
 					Game1.planetexy.X = Game1.planetexy.X - 4f;
 					// The planet is respawned only after x falls below -1280, so about 640 frames
 					// pass at 4 pixels per frame before a new one appears.
@@ -437,7 +437,7 @@ namespace Packito
 					Game1.gamestate = 50;
 				}
 			}
-			Game1.rndanim = decors.MyRandomGenerator.NextValue(250);
+			Game1.rndanim = MyRandomGenerator.NextValue(250);
 			// A 1-in-250 chance per frame, only while idle, starts a 20-frame swap of the animated
 			// backdrop piece.
 			if (Game1.rndanim == 12 && Game1.animfd == 0)
@@ -480,55 +480,55 @@ namespace Packito
 				this.decor.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 				// decorfade is cast to byte, so only values from 0 to 255 keep their meaning as
 				// alpha.
-				this.decor.Draw(Game1.txt_decor1, new Rectangle(Game1.scroll, 0, 1280, 720), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
-				this.decor.Draw(Game1.txt_decor2, new Rectangle(Game1.scroll + 1280, 0, 1280, 720), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
-				this.decor.Draw(Game1.txt_decor1, new Rectangle(Game1.scroll + 2560, 0, 1280, 720), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+				this.decor.Draw(Game1.txt_decor1, new Rectangle(Game1.scroll, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+				this.decor.Draw(Game1.txt_decor2, new Rectangle(Game1.scroll + 1280, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+				this.decor.Draw(Game1.txt_decor1, new Rectangle(Game1.scroll + 2560, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
 				// txt_decor4 is drawn as the upper band only on levels 1 and 9; other levels draw
 				// it lower, at height astero.
 				if (Game1.level == 1 || Game1.level == 9)
 				{
-					this.decor.Draw(Game1.txt_decor4, new Rectangle(Game1.fond2, 110, 1280, 500), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
-					this.decor.Draw(Game1.txt_decor4, new Rectangle(Game1.fond2 + 1280, 110, 1280, 500), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+					this.decor.Draw(Game1.txt_decor4, new Rectangle(Game1.fond2, 110, 1280, 500), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+					this.decor.Draw(Game1.txt_decor4, new Rectangle(Game1.fond2 + 1280, 110, 1280, 500), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
 					if (Game1.animfd == 0)
 					{
-						this.decor.Draw(Game1.txt_anim1, new Rectangle(Game1.fond2 + 210, 250, 149, 99), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
-						this.decor.Draw(Game1.txt_anim1, new Rectangle(Game1.fond2 + 210 + 1280, 250, 149, 99), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+						this.decor.Draw(Game1.txt_anim1, new Rectangle(Game1.fond2 + 210, 250, 149, 99), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+						this.decor.Draw(Game1.txt_anim1, new Rectangle(Game1.fond2 + 210 + 1280, 250, 149, 99), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
 					}
 					else
 					{
-						this.decor.Draw(Game1.txt_anim2, new Rectangle(Game1.fond2 + 210, 250, 149, 99), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
-						this.decor.Draw(Game1.txt_anim2, new Rectangle(Game1.fond2 + 210 + 1280, 250, 149, 99), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+						this.decor.Draw(Game1.txt_anim2, new Rectangle(Game1.fond2 + 210, 250, 149, 99), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+						this.decor.Draw(Game1.txt_anim2, new Rectangle(Game1.fond2 + 210 + 1280, 250, 149, 99), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
 					}
 				}
 				if (Game1.level != 9 && Game1.level != 23)
 				{
 					if (Game1.level == 5 || Game1.level == 11)
 					{
-						this.decor.Draw(Game1.txt_decor3, new Rectangle(Game1.scroll2, 0, 1280, 720), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
-						this.decor.Draw(Game1.txt_decor3, new Rectangle(Game1.scroll2 + 1280, 0, 1280, 720), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+						this.decor.Draw(Game1.txt_decor3, new Rectangle(Game1.scroll2, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+						this.decor.Draw(Game1.txt_decor3, new Rectangle(Game1.scroll2 + 1280, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
 					}
 					else if (Game1.level != 17 && Game1.level != 19)
 					{
-						this.decor.Draw(Game1.txt_decor3, new Rectangle(Game1.scroll2, 235, 1280, 250), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
-						this.decor.Draw(Game1.txt_decor3, new Rectangle(Game1.scroll2 + 1280, 235, 1280, 250), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+						this.decor.Draw(Game1.txt_decor3, new Rectangle(Game1.scroll2, 235, 1280, 250), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+						this.decor.Draw(Game1.txt_decor3, new Rectangle(Game1.scroll2 + 1280, 235, 1280, 250), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
 					}
 				}
 				if (Game1.level > 1 && Game1.level != 9 && Game1.level != 17 && Game1.level != 19 && Game1.level != 23)
 				{
-					this.decor.Draw(Game1.txt_decor4, new Rectangle(Game1.fond2, Game1.astero, 1280, 250), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
-					this.decor.Draw(Game1.txt_decor4, new Rectangle(Game1.fond2 + 1280, Game1.astero, 1280, 250), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+					this.decor.Draw(Game1.txt_decor4, new Rectangle(Game1.fond2, Game1.astero, 1280, 250), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
+					this.decor.Draw(Game1.txt_decor4, new Rectangle(Game1.fond2 + 1280, Game1.astero, 1280, 250), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.decorfade));
 				}
 				if (Game1.big1t == 1)
 				{
-					this.decor.Draw(Game1.txt_big1, new Rectangle(Game1.big1x, -80, 950, 950), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)255));
+					this.decor.Draw(Game1.txt_big1, new Rectangle(Game1.big1x, -80, 950, 950), new Color(255, 255, 255, 255));
 				}
 				if (Game1.big1t == 2)
 				{
-					this.decor.Draw(Game1.txt_big2, new Rectangle(Game1.big1x, -80, 950, 950), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)255));
+					this.decor.Draw(Game1.txt_big2, new Rectangle(Game1.big1x, -80, 950, 950), new Color(255, 255, 255, 255));
 				}
 				if (Game1.big1t == 3)
 				{
-					this.decor.Draw(Game1.txt_big3, new Rectangle(Game1.big1x, -80, 950, 950), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)255));
+					this.decor.Draw(Game1.txt_big3, new Rectangle(Game1.big1x, -80, 950, 950), new Color(255, 255, 255, 255));
 				}
 				int i = 1;
 				do
@@ -537,18 +537,18 @@ namespace Packito
 					{
 						// The origin (34, 34) rotates the sprite about that point; every sprite
 						// star shares the angle anglee16, which grows by 0.1 per frame.
-						this.decor.Draw(Game1.txtstarsprite2, new Vector2((float)Game1.stars[i, 1], (float)Game1.stars[i, 2]), null, new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)45), Game1.anglee16, new Vector2(34f, 34f), Game1.starssz2[i], SpriteEffects.None, 0.5f);
+						this.decor.Draw(Game1.txtstarsprite2, new Vector2(Game1.stars[i, 1], Game1.stars[i, 2]), null, new Color(255, 255, 255, 45), Game1.anglee16, new Vector2(34f, 34f), Game1.starssz2[i], SpriteEffects.None, 0.5f);
 					}
 					else
 					{
-						this.decor.Draw(Game1.txtstarsprite, new Rectangle(Game1.stars[i, 1], Game1.stars[i, 2], 1, 1), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)255));
+						this.decor.Draw(Game1.txtstarsprite, new Rectangle(Game1.stars[i, 1], Game1.stars[i, 2], 1, 1), new Color(255, 255, 255, 255));
 					}
 					i++;
 				}
 				while (i < 150);
 				if (Game1.combo10 == 1)
 				{
-					this.decor.Draw(Game1.txt_combo10, new Rectangle(Game1.combo10fade, 100, 550, 774), new Microsoft.Xna.Framework.Color((byte)255, (byte)255, (byte)255, (byte)Game1.combo10fin));
+					this.decor.Draw(Game1.txt_combo10, new Rectangle(Game1.combo10fade, 100, 550, 774), new Color((byte)255, (byte)255, (byte)255, (byte)Game1.combo10fin));
 				}
 				this.decor.End();
 			}
