@@ -619,7 +619,7 @@ namespace Packito
                             rectangle1 = new Rectangle(Game1.enemi[l].X, Game1.enemi[l].Y, Game1.temposizex, Game1.temposizey);
 
 
-                        smallMask = new Rectangle((int)Game1.heroxy.X + 61, (int)Game1.heroxy.Y + ((int)Game1.tempor) + 41, Game1.masque.Width, Game1.masque.Height);
+                        smallMask = new Rectangle((int)Game1.heroxy.X + 61, (int)Game1.heroxy.Y + Game1.tempor + 41, Game1.masque.Width, Game1.masque.Height);
 
 
                         // VITESSE DE DEPLACEMENT DES DETRITUS
@@ -1138,9 +1138,9 @@ namespace Packito
                             if (Game1.barre_good > 0) Game1.barre_good -= 1;
                             Game1.vibration = 20;
                             Game1.sound.PlayCue("ouch");
-                            Game1.blacksmoke.AddParticles((int)Game1.ballon[k].X + 60, (int)Game1.ballon[k].Y + 70);
-                            if (Game1.ballon[k].T == 1) { Game1.blacksmoke.AddParticles((int)Game1.ballon[k].X + 60, (int)Game1.ballon[k].Y + 70); }
-                            if (Game1.ballon[k].T == 1) { Game1.blacksmoke.AddParticles((int)Game1.ballon[k].X + 60, (int)Game1.ballon[k].Y + 70); }
+                            Game1.blacksmoke.AddParticles(Game1.ballon[k].X + 60, Game1.ballon[k].Y + 70);
+                            if (Game1.ballon[k].T == 1) { Game1.blacksmoke.AddParticles(Game1.ballon[k].X + 60, Game1.ballon[k].Y + 70); }
+                            if (Game1.ballon[k].T == 1) { Game1.blacksmoke.AddParticles(Game1.ballon[k].X + 60, Game1.ballon[k].Y + 70); }
                         }
 
 
@@ -1205,9 +1205,9 @@ namespace Packito
                                         Game1.sound.PlayCue("ouch");
                                         Game1.combopause = 0;
                                         Game1.combo = 0;
-                                        Game1.blacksmoke.AddParticles((int)Game1.ballon[k].X + 60, (int)Game1.ballon[k].Y + 70);
-                                        Game1.blacksmoke.AddParticles((int)Game1.ballon[k].X + 60, (int)Game1.ballon[k].Y + 70);
-                                        Game1.blacksmoke.AddParticles((int)Game1.ballon[k].X + 60, (int)Game1.ballon[k].Y + 70);
+                                        Game1.blacksmoke.AddParticles(Game1.ballon[k].X + 60, Game1.ballon[k].Y + 70);
+                                        Game1.blacksmoke.AddParticles(Game1.ballon[k].X + 60, Game1.ballon[k].Y + 70);
+                                        Game1.blacksmoke.AddParticles(Game1.ballon[k].X + 60, Game1.ballon[k].Y + 70);
                                     }
 
 
@@ -1400,31 +1400,31 @@ namespace Packito
                 {
                     if (Game1.bonust == 1)
                     {
-                        jeu.Draw(Game1.txt_bonus1, new Rectangle(Game1.bonusx, Game1.bonusy, 70, 71), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                        jeu.Draw(Game1.txt_bonus1, new Rectangle(Game1.bonusx, Game1.bonusy, 70, 71), new Color(255, 255, 255, 255));
                     }
 
                     if (Game1.bonust == 2)
                     {
-                        jeu.Draw(Game1.txt_bonus2, new Rectangle(Game1.bonusx, Game1.bonusy, 70, 71), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                        jeu.Draw(Game1.txt_bonus2, new Rectangle(Game1.bonusx, Game1.bonusy, 70, 71), new Color(255, 255, 255, 255));
                     }
                     if (Game1.bonust == 3)
                     {
-                        jeu.Draw(Game1.txt_bonus3, new Rectangle(Game1.bonusx, Game1.bonusy, 70, 71), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                        jeu.Draw(Game1.txt_bonus3, new Rectangle(Game1.bonusx, Game1.bonusy, 70, 71), new Color(255, 255, 255, 255));
                     }
                     if (Game1.bonust == 4)
                     {
-                        jeu.Draw(Game1.txt_bonus4, new Rectangle(Game1.bonusx, Game1.bonusy, 70, 71), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                        jeu.Draw(Game1.txt_bonus4, new Rectangle(Game1.bonusx, Game1.bonusy, 70, 71), new Color(255, 255, 255, 255));
                     }
                     if (Game1.bonust == 5)
                     {
-                        jeu.Draw(Game1.txt_bonus5, new Rectangle(Game1.bonusx, Game1.bonusy, 70, 71), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                        jeu.Draw(Game1.txt_bonus5, new Rectangle(Game1.bonusx, Game1.bonusy, 70, 71), new Color(255, 255, 255, 255));
                     }
                     if (Game1.bonust == 6)
                     {
-                        jeu.Draw(Game1.txt_bonus6, new Rectangle(Game1.bonusx, Game1.bonusy, 70, 71), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                        jeu.Draw(Game1.txt_bonus6, new Rectangle(Game1.bonusx, Game1.bonusy, 70, 71), new Color(255, 255, 255, 255));
                     }
 
-                    jeu.Draw(Game1.txt_bonus_tour, new Rectangle(Game1.bonusx - 29, Game1.bonusy - 24, 128, 128), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                    jeu.Draw(Game1.txt_bonus_tour, new Rectangle(Game1.bonusx - 29, Game1.bonusy - 24, 128, 128), new Color(255, 255, 255, 255));
                 }
 
 
@@ -1441,7 +1441,7 @@ namespace Packito
             {
                         if (Game1.enemi[a].T == 1)
                         {
-                            jeu.Draw(Game1.txt_poub1, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 40, 62), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                            jeu.Draw(Game1.txt_poub1, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 40, 62), new Color(255, 255, 255, 255));
                             Game1.taille_tex = Game1.txt_poub1.Height;
                             Game1.taille_texX = Game1.txt_poub1.Width;
 
@@ -1449,7 +1449,7 @@ namespace Packito
 
                         if (Game1.enemi[a].T == 2)
                         {
-                            jeu.Draw(Game1.txt_poub2, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 75, 72), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                            jeu.Draw(Game1.txt_poub2, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 75, 72), new Color(255, 255, 255, 255));
                             Game1.taille_tex = Game1.txt_poub2.Height;
                             Game1.taille_texX = Game1.txt_poub2.Width;
 
@@ -1457,7 +1457,7 @@ namespace Packito
 
                         if (Game1.enemi[a].T == 3)
                         {
-                            jeu.Draw(Game1.txt_poub3, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 45, 84), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                            jeu.Draw(Game1.txt_poub3, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 45, 84), new Color(255, 255, 255, 255));
                             Game1.taille_tex = Game1.txt_poub3.Height;
                             Game1.taille_texX = Game1.txt_poub3.Width;
 
@@ -1465,7 +1465,7 @@ namespace Packito
 
                         if (Game1.enemi[a].T == 4)
                         {
-                            jeu.Draw(Game1.txt_poub4, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 62, 34), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                            jeu.Draw(Game1.txt_poub4, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 62, 34), new Color(255, 255, 255, 255));
                             Game1.taille_tex = Game1.txt_poub4.Height;
                             Game1.taille_texX = Game1.txt_poub4.Width;
 
@@ -1473,7 +1473,7 @@ namespace Packito
 
                         if (Game1.enemi[a].T == 5)
                         {
-                            jeu.Draw(Game1.txt_poub5, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 49, 49), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                            jeu.Draw(Game1.txt_poub5, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 49, 49), new Color(255, 255, 255, 255));
                             Game1.taille_tex = Game1.txt_poub5.Height;
                             Game1.taille_texX = Game1.txt_poub5.Width;
 
@@ -1481,7 +1481,7 @@ namespace Packito
 
                         if (Game1.enemi[a].T == 6)
                         {
-                            jeu.Draw(Game1.txt_poub6, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 46, 42), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                            jeu.Draw(Game1.txt_poub6, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 46, 42), new Color(255, 255, 255, 255));
                             Game1.taille_tex = Game1.txt_poub6.Height;
                             Game1.taille_texX = Game1.txt_poub6.Width;
 
@@ -1489,7 +1489,7 @@ namespace Packito
 
                         if (Game1.enemi[a].T == 7)
                         {
-                            jeu.Draw(Game1.txt_poub7, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 165, 203), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                            jeu.Draw(Game1.txt_poub7, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 165, 203), new Color(255, 255, 255, 255));
                             Game1.taille_tex = Game1.txt_poub7.Height;
                             Game1.taille_texX = Game1.txt_poub7.Width;
                         }
@@ -1497,42 +1497,42 @@ namespace Packito
 
                         if (Game1.enemi[a].T == 8)
                         {
-                            jeu.Draw(Game1.txt_poub8, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 49, 61), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                            jeu.Draw(Game1.txt_poub8, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 49, 61), new Color(255, 255, 255, 255));
                             Game1.taille_tex = Game1.txt_poub8.Height;
                             Game1.taille_texX = Game1.txt_poub8.Width;
                         }
 
                         if (Game1.enemi[a].T == 9)
                         {
-                            jeu.Draw(Game1.txt_poub9, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 250, 258), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                            jeu.Draw(Game1.txt_poub9, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 250, 258), new Color(255, 255, 255, 255));
                             Game1.taille_tex = Game1.txt_poub9.Height;
                             Game1.taille_texX = Game1.txt_poub9.Width;
                         }
 
                         if (Game1.enemi[a].T == 10)
                         {
-                            jeu.Draw(Game1.txt_poub10, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 150, 188), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                            jeu.Draw(Game1.txt_poub10, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 150, 188), new Color(255, 255, 255, 255));
                             Game1.taille_tex = Game1.txt_poub10.Height;
                             Game1.taille_texX = Game1.txt_poub10.Width;
                         }
 
                         if (Game1.enemi[a].T == 11)
                         {
-                            jeu.Draw(Game1.txt_poub11, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 100, 62), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                            jeu.Draw(Game1.txt_poub11, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 100, 62), new Color(255, 255, 255, 255));
                             Game1.taille_tex = Game1.txt_poub11.Height;
                             Game1.taille_texX = Game1.txt_poub11.Width;
                         }
 
                         if (Game1.enemi[a].T == 12)
                         {
-                            jeu.Draw(Game1.txt_poub12, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 100, 100), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                            jeu.Draw(Game1.txt_poub12, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 100, 100), new Color(255, 255, 255, 255));
                             Game1.taille_tex = Game1.txt_poub12.Height;
                             Game1.taille_texX = Game1.txt_poub12.Width;
                         }
 
                         if (Game1.enemi[a].T == 13)
                         {
-                            jeu.Draw(Game1.txt_poub13, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 88, 106), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                            jeu.Draw(Game1.txt_poub13, new Rectangle(Game1.enemi[a].X, Game1.enemi[a].Y, 88, 106), new Color(255, 255, 255, 255));
                             Game1.taille_tex = Game1.txt_poub13.Height;
                             Game1.taille_texX = Game1.txt_poub13.Width;
                         }
@@ -1547,22 +1547,22 @@ namespace Packito
                             // The glow is 4 times the texture size and is shifted back by 1.5
                             // times, so it stays centred. For example, a 40-wide texture gives a
                             // 160-wide glow starting 60 pixels to the left.
-                            jeu.Draw(Game1.txt_green, new Rectangle(Game1.enemi[a].X - ((3 * Game1.taille_texX) / 2), Game1.enemi[a].Y - ((3 * Game1.taille_tex) / 2), Game1.taille_texX * 4, Game1.taille_tex * 4), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)95));
-                            jeu.Draw(Game1.txt_A, new Rectangle(Game1.enemi[a].X + (Game1.taille_texX / 2 - Game1.txt_A.Width), Game1.enemi[a].Y + Game1.taille_tex, 30, 30), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                            jeu.Draw(Game1.txt_green, new Rectangle(Game1.enemi[a].X - ((3 * Game1.taille_texX) / 2), Game1.enemi[a].Y - ((3 * Game1.taille_tex) / 2), Game1.taille_texX * 4, Game1.taille_tex * 4), new Color(255, 255, 255, 95));
+                            jeu.Draw(Game1.txt_A, new Rectangle(Game1.enemi[a].X + (Game1.taille_texX / 2 - Game1.txt_A.Width), Game1.enemi[a].Y + Game1.taille_tex, 30, 30), new Color(255, 255, 255, 255));
                         
                         }
 
                         if (Game1.enemi[a].R == 2)
                         {
-                            jeu.Draw(Game1.txt_blue, new Rectangle(Game1.enemi[a].X - ((3 * Game1.taille_texX) / 2), Game1.enemi[a].Y - ((3 * Game1.taille_tex) / 2), Game1.taille_texX * 4, Game1.taille_tex * 4), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)95));
-                            jeu.Draw(Game1.txt_X, new Rectangle(Game1.enemi[a].X + (Game1.taille_texX / 2 - Game1.txt_X.Width), Game1.enemi[a].Y + Game1.taille_tex, 30, 30), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                            jeu.Draw(Game1.txt_blue, new Rectangle(Game1.enemi[a].X - ((3 * Game1.taille_texX) / 2), Game1.enemi[a].Y - ((3 * Game1.taille_tex) / 2), Game1.taille_texX * 4, Game1.taille_tex * 4), new Color(255, 255, 255, 95));
+                            jeu.Draw(Game1.txt_X, new Rectangle(Game1.enemi[a].X + (Game1.taille_texX / 2 - Game1.txt_X.Width), Game1.enemi[a].Y + Game1.taille_tex, 30, 30), new Color(255, 255, 255, 255));
                         
                         }
 
                         if (Game1.enemi[a].R == 3)
                         {
-                            jeu.Draw(Game1.txt_red, new Rectangle(Game1.enemi[a].X - ((3 * Game1.taille_texX) / 2), Game1.enemi[a].Y - ((3 * Game1.taille_tex) / 2), Game1.taille_texX * 4, Game1.taille_tex * 4), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)95));
-                            jeu.Draw(Game1.txt_B, new Rectangle(Game1.enemi[a].X + (Game1.taille_texX / 2 - Game1.txt_B.Width), Game1.enemi[a].Y + Game1.taille_tex, 30, 30), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                            jeu.Draw(Game1.txt_red, new Rectangle(Game1.enemi[a].X - ((3 * Game1.taille_texX) / 2), Game1.enemi[a].Y - ((3 * Game1.taille_tex) / 2), Game1.taille_texX * 4, Game1.taille_tex * 4), new Color(255, 255, 255, 95));
+                            jeu.Draw(Game1.txt_B, new Rectangle(Game1.enemi[a].X + (Game1.taille_texX / 2 - Game1.txt_B.Width), Game1.enemi[a].Y + Game1.taille_tex, 30, 30), new Color(255, 255, 255, 255));
                         
                         }
 
@@ -1572,7 +1572,7 @@ namespace Packito
                             // none.
                             for (g = 1; g < Game1.enemi[a].GR; g++)
                             {
-                                jeu.Draw(Game1.txt_life, new Rectangle(Game1.enemi[a].X + (Game1.taille_texX / 2 - Game1.txt_B.Width) + (g * 11), Game1.enemi[a].Y, 10, 9), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                                jeu.Draw(Game1.txt_life, new Rectangle(Game1.enemi[a].X + (Game1.taille_texX / 2 - Game1.txt_B.Width) + (g * 11), Game1.enemi[a].Y, 10, 9), new Color(255, 255, 255, 255));
                             }
                         }
 
@@ -1604,9 +1604,9 @@ namespace Packito
                     if (Game1.poussiere[d].N == 1)
                     {
 
-                        jeu.Draw(Game1.txt_poussieremask, new Rectangle(Game1.poussiere[d].X + 8, Game1.poussiere[d].Y + 7, 30, 29), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
-                        jeu.Draw(Game1.txt_bonus_tour, new Rectangle(Game1.poussiere[d].X - 41, Game1.poussiere[d].Y - 41, 128, 128), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)155));
-                        jeu.Draw(Game1.txt_poussiere, new Rectangle(Game1.poussiere[d].X, Game1.poussiere[d].Y, 45, 45), new Rectangle(Game1.poussiere[d].R * 45, 0, 45, 45), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                        jeu.Draw(Game1.txt_poussieremask, new Rectangle(Game1.poussiere[d].X + 8, Game1.poussiere[d].Y + 7, 30, 29), new Color(255, 255, 255, 255));
+                        jeu.Draw(Game1.txt_bonus_tour, new Rectangle(Game1.poussiere[d].X - 41, Game1.poussiere[d].Y - 41, 128, 128), new Color(255, 255, 255, 155));
+                        jeu.Draw(Game1.txt_poussiere, new Rectangle(Game1.poussiere[d].X, Game1.poussiere[d].Y, 45, 45), new Rectangle(Game1.poussiere[d].R * 45, 0, 45, 45), new Color(255, 255, 255, 255));
                     }
                 }
 
@@ -1619,8 +1619,8 @@ namespace Packito
                 {
                     if (Game1.fleur[e].N == 1)
                     {
-                        jeu.Draw(Game1.txt_bonus_tour2, new Rectangle(Game1.fleur[e].X - 128, Game1.fleur[e].Y - 128, 256, 256), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)95));
-                        jeu.Draw(Game1.txt_flower, new Vector2(Game1.fleur[e].X, Game1.fleur[e].Y), null, new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255), Game1.anglee16, new Vector2(35, 33), 1f, SpriteEffects.None, 0.5f);
+                        jeu.Draw(Game1.txt_bonus_tour2, new Rectangle(Game1.fleur[e].X - 128, Game1.fleur[e].Y - 128, 256, 256), new Color(255, 255, 255, 95));
+                        jeu.Draw(Game1.txt_flower, new Vector2(Game1.fleur[e].X, Game1.fleur[e].Y), null, new Color(255, 255, 255, 255), Game1.anglee16, new Vector2(35, 33), 1f, SpriteEffects.None, 0.5f);
                     }
 
                     if (Game1.truc50[e].N == 1)
@@ -1641,12 +1641,12 @@ namespace Packito
                     {
                         if (Game1.ballon[f].T == 1)
                         {
-                            jeu.Draw(Game1.txt_ballon_red, new Rectangle(Game1.ballon[f].X, Game1.ballon[f].Y, 100, 169), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                            jeu.Draw(Game1.txt_ballon_red, new Rectangle(Game1.ballon[f].X, Game1.ballon[f].Y, 100, 169), new Color(255, 255, 255, 255));
                         
                         }
                         else
                         {
-                            jeu.Draw(Game1.txt_ballon_green, new Rectangle(Game1.ballon[f].X, Game1.ballon[f].Y, 100, 158), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                            jeu.Draw(Game1.txt_ballon_green, new Rectangle(Game1.ballon[f].X, Game1.ballon[f].Y, 100, 158), new Color(255, 255, 255, 255));
                         
                         }
                     }
@@ -1664,26 +1664,26 @@ namespace Packito
                         {
                             if (Game1.porte[g].N == 1)
                             {
-                                jeu.Draw(Game1.txt_porte, new Rectangle(Game1.porte[g].X, Game1.porte[g].Y, 100, 302), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
-                                jeu.Draw(Game1.txt_pass, new Rectangle(Game1.porte[g].X - 100 + Game1.passx, Game1.porte[g].Y + 130, 100, 54), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                                jeu.Draw(Game1.txt_porte, new Rectangle(Game1.porte[g].X, Game1.porte[g].Y, 100, 302), new Color(255, 255, 255, 255));
+                                jeu.Draw(Game1.txt_pass, new Rectangle(Game1.porte[g].X - 100 + Game1.passx, Game1.porte[g].Y + 130, 100, 54), new Color(255, 255, 255, 255));
                             }
                             else
                             {
-                                jeu.Draw(Game1.txt_porte_vide, new Rectangle(Game1.porte[g].X, Game1.porte[g].Y, 100, 302), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                                jeu.Draw(Game1.txt_porte_vide, new Rectangle(Game1.porte[g].X, Game1.porte[g].Y, 100, 302), new Color(255, 255, 255, 255));
                             }
                         }
                         else
                         {
-                            jeu.Draw(Game1.txt_porte_red, new Rectangle(Game1.porte[g].X, Game1.porte[g].Y, 100, 302), new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255));
+                            jeu.Draw(Game1.txt_porte_red, new Rectangle(Game1.porte[g].X, Game1.porte[g].Y, 100, 302), new Color(255, 255, 255, 255));
                         }
 
                         if (Game1.porte[g].T == 1)
                         {
-                            jeu.Draw(Game1.txt_tetestar, new Vector2(Game1.porte[g].X + 50, Game1.porte[g].Y + 30), null, new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255), Game1.anglee16, new Vector2(88, 92), 1f, SpriteEffects.None, 0.5f);
+                            jeu.Draw(Game1.txt_tetestar, new Vector2(Game1.porte[g].X + 50, Game1.porte[g].Y + 30), null, new Color(255, 255, 255, 255), Game1.anglee16, new Vector2(88, 92), 1f, SpriteEffects.None, 0.5f);
                         }
                         else
                         {
-                            jeu.Draw(Game1.txt_tetestar_red, new Vector2(Game1.porte[g].X + 50, Game1.porte[g].Y + 30), null, new Color((Byte)255, (Byte)255, (Byte)255, (Byte)255), Game1.anglee16, new Vector2(88, 92), 1f, SpriteEffects.None, 0.5f);
+                            jeu.Draw(Game1.txt_tetestar_red, new Vector2(Game1.porte[g].X + 50, Game1.porte[g].Y + 30), null, new Color(255, 255, 255, 255), Game1.anglee16, new Vector2(88, 92), 1f, SpriteEffects.None, 0.5f);
                         }
 
                     }

@@ -656,7 +656,7 @@ namespace Packito
 
                     if (Game1.pause_ecosort == 1)
                     {
-                        eco.Draw(Game1.txt_pause_ecosort, new Rectangle(0, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)255));
+                        eco.Draw(Game1.txt_pause_ecosort, new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, 255));
 
                         eco.DrawString(heros.font1, menus.ecotexte1, new Vector2(centre2, 325), Color.White);
                         eco.DrawString(heros.font2, menus.ecop1, new Vector2(126, 73), Color.Red);

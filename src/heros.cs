@@ -956,9 +956,9 @@ namespace Packito
                 // Level 29 shows the pause panel without the scrolling decor behind it.
                 if (Game1.level != 29)
                 {
-                    hero.Draw(Game1.txt_decor1, new Rectangle((int)Game1.scroll, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    hero.Draw(Game1.txt_decor2, new Rectangle((int)Game1.scroll + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
-                    hero.Draw(Game1.txt_decor1, new Rectangle((int)Game1.scroll + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    hero.Draw(Game1.txt_decor1, new Rectangle(Game1.scroll, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    hero.Draw(Game1.txt_decor2, new Rectangle(Game1.scroll + 1280, 0, 1280, 720), new Color(255, 255, 255, 255));
+                    hero.Draw(Game1.txt_decor1, new Rectangle(Game1.scroll + 2560, 0, 1280, 720), new Color(255, 255, 255, 255));
                 }
                 hero.Draw(Game1.txt_pause, new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, 255));
 
@@ -986,7 +986,7 @@ namespace Packito
             }
             if (Game1.gamestate == Game1.Gamestate.demo) {
                 hero.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-                hero.Draw(Game1.packidemo, new Rectangle(0, 0, 1280, 720), new Color((byte)255, (byte)255, (byte)255, (byte)(115)));
+                hero.Draw(Game1.packidemo, new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, 115));
                 hero.DrawString(font2, menus.demover ?? "", new Vector2(259, 135), Color.White);
                 hero.DrawString(font2, menus.demover1 ?? "", new Vector2(259, 170), Color.White);
                 hero.DrawString(font2, menus.demover2 ?? "", new Vector2(259, 205), Color.White);
