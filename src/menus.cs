@@ -181,10 +181,10 @@ namespace Packito
                             Game1.starssz[ici] = Game1.MyRandom.NextValue(4);
                             // starssz maps to a draw scale: 1 is 0.2, 2 is 0.5, 3 is 1.0 and 4 is
                             // 2.0. Any other value leaves the previous scale in place.
-                            if (Game1.starssz[ici] == 1) Game1.starssz2[ici] = (float)0.2;
-                            if (Game1.starssz[ici] == 2) Game1.starssz2[ici] = (float)0.5;
-                            if (Game1.starssz[ici] == 3) Game1.starssz2[ici] = (float)1.0;
-                            if (Game1.starssz[ici] == 4) Game1.starssz2[ici] = (float)2.0;
+                            if (Game1.starssz[ici] == 1) Game1.starssz2[ici] = 0.2f;
+                            if (Game1.starssz[ici] == 2) Game1.starssz2[ici] = 0.5f;
+                            if (Game1.starssz[ici] == 3) Game1.starssz2[ici] = 1.0f;
+                            if (Game1.starssz[ici] == 4) Game1.starssz2[ici] = 2.0f;
                         }
 
                     }
@@ -194,7 +194,7 @@ namespace Packito
                 Game1.roto = Game1.roto + 1;
                 if (Game1.roto > 360) Game1.roto = 0;
 
-                Game1.anglee16 = Game1.anglee16 + (float)0.1;
+                Game1.anglee16 = Game1.anglee16 + 0.1f;
                 if (Game1.anglee16 > 360) Game1.anglee16 = 0;
 
                 double fr = 70;
@@ -208,7 +208,7 @@ namespace Packito
                 if (Game1.ballo >= 55) Game1.ballo = 0;
 
                 // All four gamepads are polled, so any connected pad can drive the menu.
-                for (PlayerIndex ip = (PlayerIndex)0; ip <= (PlayerIndex)3; ip = (PlayerIndex)((int)ip + 1))
+                for (PlayerIndex ip = PlayerIndex.One; ip <= PlayerIndex.Four; ip++)
                 {
                     // Entries run from 0 to 4, top to bottom. pauseclavier = 20 blocks further
                     // menu input until it is back at zero, so holding the stick does not skip
@@ -348,7 +348,7 @@ namespace Packito
             // the menu, and input uses the same 20-count block as the menu.
             if (Game1.gamestate == 70)
             {
-                for (PlayerIndex ip = (PlayerIndex)0; ip <= (PlayerIndex)3; ip = (PlayerIndex)((int)ip + 1))
+                for (PlayerIndex ip = PlayerIndex.One; ip <= PlayerIndex.Four; ip++)
                 {
                     if (((GamePad.GetState(ip).ThumbSticks.Left.X < 0) || (GamePad.GetState(ip).DPad.Left == ButtonState.Pressed)) && (Game1.howto_page > 1) && (Game1.pauseclavier == 0)) //gauche
                     {
@@ -414,7 +414,7 @@ namespace Packito
                     }
                 }
 
-                for (PlayerIndex ip = (PlayerIndex)0; ip <= (PlayerIndex)3; ip = (PlayerIndex)((int)ip + 1))
+                for (PlayerIndex ip = PlayerIndex.One; ip <= PlayerIndex.Four; ip++)
                 {
                     // Start on any pad skips the rest of the fade and goes straight to loading.
                     if (GamePad.GetState(ip).Buttons.Start == ButtonState.Pressed) Game1.gamestate = 50;
