@@ -295,7 +295,7 @@ namespace Packito
 
         //Game state and timing
         public static int gamestate = 0;
-        // Names for the gamestate values that heros reads and sets.
+        // Names for four of the gamestate values.
         public static class Gamestate
         {
             public const int jeu = 10;

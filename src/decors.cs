@@ -124,7 +124,7 @@ namespace Packito
 				Game1.musique2 = Game1.sound.GetCue("title");
 				Game1.musique2.Play();
 				Game1.etat_loading = 0;
-				Game1.gamestate = 10;
+				Game1.gamestate = Game1.Gamestate.jeu;
 			}
 		}
 
@@ -138,7 +138,7 @@ namespace Packito
 			}
 			// Stars move in states 10, 77 and 80, but the backdrop scrolls and the levels advance
 			// only in state 10.
-			if (Game1.gamestate == 10 || Game1.gamestate == 80 || Game1.gamestate == 77)
+			if (Game1.gamestate == Game1.Gamestate.jeu || Game1.gamestate == Game1.Gamestate.stage || Game1.gamestate == 77)
 			{
 				int i = 1;
 				do
@@ -197,7 +197,7 @@ namespace Packito
 				}
 				while (i < 150);
 			}
-			if (Game1.gamestate == 10)
+			if (Game1.gamestate == Game1.Gamestate.jeu)
 			{
 				Game1.pausescroll++;
 				// The far layer moves one pixel every second frame, half the speed of fond2 and a
@@ -306,7 +306,7 @@ namespace Packito
 					if (Guide.IsTrialMode)
 					{
 						Game1.pauseclavier = 200;
-						Game1.gamestate = 92;
+						Game1.gamestate = Game1.Gamestate.demo;
 					}
 				}
 				if (Game1.level == 4)
@@ -434,7 +434,7 @@ namespace Packito
 					Game1.musique2.Stop(AudioStopOptions.Immediate);
 					Game1.etat_loading = 1;
 					Game1.gameover = 0;
-					Game1.gamestate = 50;
+					Game1.gamestate = Game1.Gamestate.generique;
 				}
 			}
 			Game1.rndanim = MyRandomGenerator.NextValue(250);
@@ -473,7 +473,7 @@ namespace Packito
 
 		public override void Draw(GameTime gameTime)
 		{
-			if (Game1.gamestate == 10)
+			if (Game1.gamestate == Game1.Gamestate.jeu)
 			{
 				// Draw order sets the layering: far backdrop first, then the mid layers and the
 				// big object, and stars on top.

@@ -43,7 +43,7 @@ namespace Packito
         public override void Update(GameTime gameTime)
         {
 
-            if (Game1.gamestate == 10)
+            if (Game1.gamestate == Game1.Gamestate.jeu)
             {
                 
                 int i, j, k;
@@ -1387,7 +1387,7 @@ namespace Packito
 
         public override void Draw(GameTime gameTime)
         {
-            if (Game1.gamestate == 10)
+            if (Game1.gamestate == Game1.Gamestate.jeu)
             {
                 Int32 a, c, d, e, f, g;
             // Draw order sets layering: bonus, litter, red stars, dust, flowers, balloons, then

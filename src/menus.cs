@@ -56,7 +56,7 @@ namespace Packito
 
             // Runs only while loading is flagged. Both flags are cleared at the end so the assets
             // and the music cue are loaded once per entry into the menu.
-            if (Game1.gamestate == 50 && Game1.etat_loading == 1)
+            if (Game1.gamestate == Game1.Gamestate.generique && Game1.etat_loading == 1)
             {
 
                 Game1.txt_plan1 = m_content.Load<Texture2D>("menus\\logo");
@@ -112,7 +112,7 @@ namespace Packito
         {
             // LoadContent is not called again by the framework after startup, so the state-50 load
             // is started from here.
-            if (Game1.gamestate == 50 && Game1.etat_loading == 1) LoadContent();
+            if (Game1.gamestate == Game1.Gamestate.generique && Game1.etat_loading == 1) LoadContent();
 
 
             if (Game1.gamestate == 1)
@@ -410,14 +410,14 @@ namespace Packito
                     if (Game1.transp_logo > 0) Game1.transp_logo = Game1.transp_logo - 1;
                     if (Game1.transp_logo == 0)
                     {
-                        Game1.gamestate = 50; // go to loading
+                        Game1.gamestate = Game1.Gamestate.generique; // go to loading
                     }
                 }
 
                 for (PlayerIndex ip = PlayerIndex.One; ip <= PlayerIndex.Four; ip++)
                 {
                     // Start on any pad skips the rest of the fade and goes straight to loading.
-                    if (GamePad.GetState(ip).Buttons.Start == ButtonState.Pressed) Game1.gamestate = 50;
+                    if (GamePad.GetState(ip).Buttons.Start == ButtonState.Pressed) Game1.gamestate = Game1.Gamestate.generique;
 
                 }
 
